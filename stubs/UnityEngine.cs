@@ -20,13 +20,13 @@ namespace UnityEngine {
    public record struct Color(float r, float g, float b, float a);
 
    public record struct Vector3(float x, float y, float z) {
-      public static Vector3 zero => new Vector3(0, 0, 0);
-      public static Vector3 one => new Vector3(1, 1, 1);
-      public static Vector3 operator *(Vector3 v, float f) => new Vector3(v.x * f, v.y * f, v.z * f);
+      public static Vector3 zero => new(0, 0, 0);
+      public static Vector3 one => new(1, 1, 1);
+      public static Vector3 operator *(Vector3 v, float f) => new(v.x * f, v.y * f, v.z * f);
 
       public static Vector3 Lerp(Vector3 a, Vector3 b, float t) {
          t = System.Math.Clamp(t, 0, 1);
-         return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
+         return new(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
       }
    }
 
@@ -59,7 +59,7 @@ namespace UnityEngine {
    public class MonoBehaviour : Component { }
 
    public class SpriteRenderer : Component {
-      public Color color = new Color(1, 1, 1, 1);
+      public Color color;
    }
 
    public class GameObject : Object {
