@@ -100,6 +100,6 @@ public class TouchMechanic : MonoBehaviour {
 
    private void KillRoom() {
       FindObjectOfType<ActiveCamera>().Reset();
-      Destroy(_room.gameObject);
+      Destroy(_room);
    }
 }

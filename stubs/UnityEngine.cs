@@ -67,7 +67,6 @@ namespace UnityEngine {
       internal readonly List<Component> components = new List<Component>();
       public string tag;
       public readonly Transform transform = new Transform();
-      public GameObject gameObject => this;
       public bool activeSelf { get; private set; } = true;
 
       public GameObject() { scene.Add(this); }
