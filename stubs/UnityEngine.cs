@@ -7,8 +7,6 @@ using System.Reflection;
 namespace UnityEngine {
    public class SerializeFieldAttribute : System.Attribute { }
 
-   public static class Random { }
-
    public static class Time {
       public static float time;
    }
