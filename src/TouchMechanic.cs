@@ -47,7 +47,7 @@ public class TouchMechanic : MonoBehaviour {
       // Pre-increment makes the tenth tap, not the eleventh, start the shrink.
       if (++_count < _maxTouches) {
          foreach (var item in _sprites) {
-            item.color = new Color(1, 1, 1, 1);
+            item.color = Color.white;
          }
 
          _lastTouch = Time.time;

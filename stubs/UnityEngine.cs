@@ -15,7 +15,9 @@ namespace UnityEngine {
       public static float Sign(float f) { return f >= 0 ? 1 : -1; }
    }
 
-   public record struct Color(float r, float g, float b, float a);
+   public record struct Color(float r, float g, float b, float a) {
+      public static Color white => new(1, 1, 1, 1);
+   }
 
    public record struct Vector3(float x, float y, float z) {
       public static Vector3 zero => new(0, 0, 0);
