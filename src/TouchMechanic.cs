@@ -85,8 +85,7 @@ public class TouchMechanic : MonoBehaviour {
 
       if (Time.time >= _startVanish) {
          // Fade spans 10 - 5 = 5 seconds, so alpha reaches 1 exactly when the room closes.
-         var timeFrame = (_endGameAtMark - _offsetVanish);
-         var alpha = (Time.time - _startVanish) / timeFrame;
+         var alpha = (Time.time - _startVanish) / (_endGameAtMark - _offsetVanish);
          foreach (var item in _sprites) {
             item.color = new Color(1, 1, 1, 1 - alpha);
          }
